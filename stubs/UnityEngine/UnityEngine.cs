@@ -136,11 +136,6 @@ namespace UnityEngine
 
         public static Color green { get { return new Color(0, 1, 0, 1); } }
         public static Color red { get { return new Color(1, 0, 0, 1); } }
-
-        public override string ToString()
-        {
-            return FormattableString.Invariant($"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})");
-        }
     }
 
     public struct Color32
