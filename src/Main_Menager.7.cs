@@ -122,7 +122,7 @@ public partial class Main_Menager : MonoBehaviour{
             ekstraklasa_buttons_buttons[id].enabled = false;
             ekstraklasa_buttons_buttons[id - 1].enabled = false;
             ekstraklasa_draws_buttons[draw_id].enabled = false;
-            amout_course *= float.Parse(ekstraklasa_buttons[id].name);
+            amout_course *= float.Parse(ekstraklasa_draws[draw_id].name);
             predictions[id - 1] = 0;
             }
     }
@@ -159,7 +159,7 @@ public partial class Main_Menager : MonoBehaviour{
             premierleuge_buttons_buttons[id].enabled = false;
             premierleuge_buttons_buttons[id - 1].enabled = false;
             premierleuge_draws_buttons[draw_id].enabled = false;
-            premierleuge_amout_course *= float.Parse(premierleuge_buttons[id].name);
+            premierleuge_amout_course *= float.Parse(premierleuge_draws[draw_id].name);
             premierleuge_predictions[id - 1] = 0;
             }
     }
@@ -196,7 +196,7 @@ public partial class Main_Menager : MonoBehaviour{
             laliga_buttons_buttons[id].enabled = false;
             laliga_buttons_buttons[id - 1].enabled = false;
             laliga_draws_buttons[draw_id].enabled = false;
-            laliga_amout_course *= float.Parse(laliga_buttons[id].name);
+            laliga_amout_course *= float.Parse(laliga_draws[draw_id].name);
             laliga_predictions[id - 1] = 0;
             }
     }
