@@ -363,7 +363,7 @@ public partial class Main_Menager : MonoBehaviour
                 if (can_buy)
                 {
                     healt += 60;
-                    Healt_p_or_m_text.text = "65";
+                    Healt_p_or_m_text.text = "60";
                     StartCoroutine(show_how_much_add(2));
                 }
                 break;
@@ -753,7 +753,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 5:
                 hungry += 10;
-                Food_p_or_m_text.text = "+15";
+                Food_p_or_m_text.text = "+10";
                 StartCoroutine(show_how_much_add(1));
                 break;
 
