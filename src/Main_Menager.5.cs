@@ -56,8 +56,8 @@ public partial class Main_Menager : MonoBehaviour
 
             // Every eighth round the clubs in slots 1 and 3, 5 and 7, 9 and 11, and 13 and 15 swap
             // places. This mixes the circle so a club does not keep meeting opponents in the same
-            // order.
-            if (laliga_round == 8 || laliga_round == 16 || laliga_round == 24 || laliga_round == 32)
+            // order. Like the rotation, it runs only when load_or_not is false.
+            if (load_or_not == false && (laliga_round == 8 || laliga_round == 16 || laliga_round == 24 || laliga_round == 32))
             {
                 foreach (KeyValuePair<String, la_liga> pair in LALIGA)
                 {

@@ -49,6 +49,8 @@ public partial class Main_Menager : MonoBehaviour
                     StartCoroutine(show_how_much_add(3));
                     }
                     showInterstitialAd3();
+                    ekstraklasa_earned = 0;
+                    ekstraklasa_happy = 0;
                 }
                 break;
 
@@ -90,6 +92,8 @@ public partial class Main_Menager : MonoBehaviour
                     StartCoroutine(show_how_much_add(3));
                     }
                     showInterstitialAd1();
+                    premierleuge_earned = 0;
+                    premierleuge_happy = 0;
                 }
                 break;
 
@@ -129,6 +133,8 @@ public partial class Main_Menager : MonoBehaviour
                     StartCoroutine(show_how_much_add(3));
                     }
                     showInterstitialAd2();
+                    laliga_earned = 0;
+                    laliga_happy = 0;
                 }
                 break;
 

@@ -152,9 +152,9 @@ public partial class Main_Menager : MonoBehaviour
             for (int i = 0; i < 16; i++)
                 ekstraklasa_table_round[i].text = ekstraklasa_round.ToString();
 
-            // Every 8 rounds, slots 1↔3, 5↔7, 9↔11 and 13↔15 swap. This runs after the regular
-            // rotation, so both moves apply on those rounds.
-            if (ekstraklasa_round == 8 || ekstraklasa_round == 16 || ekstraklasa_round == 24 || ekstraklasa_round == 32)
+            // Every 8 rounds, slots 1↔3, 5↔7, 9↔11 and 13↔15 swap. Like the rotation, this runs
+            // only when load_or_not is false; a loaded club_array holds both moves already.
+            if (!load_or_not && (ekstraklasa_round == 8 || ekstraklasa_round == 16 || ekstraklasa_round == 24 || ekstraklasa_round == 32))
             {
                 foreach (KeyValuePair<string, ekstraklasa> a in EKSTRA)
                 {
@@ -313,8 +313,8 @@ public partial class Main_Menager : MonoBehaviour
                 premierleuge_table_round[i].text = premierleuge_round.ToString();
 
             // On rounds 8, 16, 24 and 32, slots 1↔3, 5↔7, 9↔11 and 13↔15 also swap, after the
-            // regular rotation.
-            if (premierleuge_round == 8 || premierleuge_round == 16 || premierleuge_round == 24 || premierleuge_round == 32)
+            // regular rotation, and like it only when load_or_not is false.
+            if (!load_or_not && (premierleuge_round == 8 || premierleuge_round == 16 || premierleuge_round == 24 || premierleuge_round == 32))
             {
                 foreach (KeyValuePair<string, premer_leuge> a in PREMIER)
                 {
