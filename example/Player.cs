@@ -18,8 +18,9 @@ public class Player
 
     public MonoBehaviour script;
     public bool quit;
+    // What the screen shows, by label, as last printed (a text's colour after a tab).
+    public readonly Dictionary<string, string> shown = new Dictionary<string, string>();
     AudioSource audio;
-    readonly Dictionary<string, string> shown = new Dictionary<string, string>();
     readonly List<string> screen = new List<string>();
 
     public Player()
@@ -107,7 +108,7 @@ public class Player
     }
 
     // Every public field gets a new object of its type, joined as the game scene joins them; a
-    // GameObject of its own starts hidden, as the game shows its panels when needed.
+    // lone GameObject is a panel that the game shows when needed, so it starts hidden.
     static void Fill(MonoBehaviour game)
     {
         foreach (FieldInfo field in game.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
@@ -117,7 +118,10 @@ public class Player
                 continue;
             if (!field.FieldType.IsArray)
             {
-                field.SetValue(game, Make(type, field.Name));
+                object made = Make(type, field.Name);
+                if (made is GameObject panel)
+                    panel.SetActive(false);
+                field.SetValue(game, made);
                 continue;
             }
             Array array = Array.CreateInstance(type, Length(field.Name));
@@ -138,11 +142,7 @@ public class Player
     static object Make(Type type, string name)
     {
         if (type == typeof(GameObject))
-        {
-            GameObject panel = new GameObject(name);
-            panel.SetActive(false);
-            return panel;
-        }
+            return new GameObject(name);
         if (typeof(Component).IsAssignableFrom(type))
             return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(new GameObject(name), null);
         UnityEngine.Object blank = (UnityEngine.Object)Activator.CreateInstance(type);
