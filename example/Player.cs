@@ -44,12 +44,15 @@ public class Player
     {
         string[] words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         int frames = 1;
-        if (words.Length > 1 && words[0] == "wait")
-            frames = (int)Math.Round(double.Parse(words[1]) / FrameLength);
-        else if (words.Length > 1 && words[0] == "type")
-            Run(() => ((GameObject)script.GetType().GetField(words[1]).GetValue(script)).GetComponent<InputField>().text = words.Length > 2 ? words[2] : "");
-        else if (words.Length > 0)
-            Click(words[0], words.Skip(1).Select(int.Parse).ToArray());
+        Run(() =>
+        {
+            if (words.Length > 1 && words[0] == "wait")
+                frames = (int)Math.Round(double.Parse(words[1]) / FrameLength);
+            else if (words.Length > 1 && words[0] == "type")
+                ((GameObject)script.GetType().GetField(words[1]).GetValue(script)).GetComponent<InputField>().text = words.Length > 2 ? words[2] : "";
+            else if (words.Length > 0)
+                Click(words[0], words.Skip(1).Select(int.Parse).ToArray());
+        });
         if (SceneManager.requested >= 0)
             Load(SceneManager.requested);
         for (int i = 0; i < frames && !quit; i++)
