@@ -24,9 +24,6 @@ public partial class Main_Menager : MonoBehaviour
         // written the file.
         StartCoroutine(savedInfo());
         BinaryFormatter bf = new BinaryFormatter();
-		// File.Create overwrites any earlier playerInfo.dat, so every save replaces the whole
-		// previous state rather than merging with it.
-		FileStream file = File.Create(Application.persistentDataPath + "/playerInfo.dat");
 		PlayerData data = new PlayerData();
 		data.health=healt;
 		data.money=money;
@@ -230,9 +227,9 @@ public partial class Main_Menager : MonoBehaviour
 
 		// BinaryFormatter writes the whole PlayerData graph, so PlayerData and every type it
 		// reaches (ekstraklasa, premer_leuge, la_liga) must be marked [Serializable] or this call
-		// throws.
-		bf.Serialize(file, data);
-		// The stream is closed only on the normal path, after Serialize returns.
-		file.Close();
+		// throws. File.Create overwrites any earlier playerInfo.dat only now, once the data is
+		// gathered, so every save replaces the whole previous state rather than merging with it.
+		using (FileStream file = File.Create(Application.persistentDataPath + "/playerInfo.dat"))
+			bf.Serialize(file, data);
 	}
 }

@@ -59,6 +59,11 @@ public class JobTests
         s.Type("check_if_challenge_done");
         Assert.Equal("#00FF00FF", s.Colour("challenges[0]"));
         Assert.Equal("hidden", s["buy_challenge[0]"]);
+
+        // A save that cannot be read leaves a new game, whose own save then replaces it.
+        File.WriteAllText(Application.persistentDataPath + "/playerInfo.dat", "not a save");
+        s.Type("back_to_menu", "load_game", "buy_cake", "Save", "back_to_menu", "load_game");
+        Assert.Equal("95 zł", s["Money_in_corner"]);
     }
 
     [Fact]
