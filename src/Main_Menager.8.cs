@@ -415,7 +415,6 @@ public partial class Main_Menager : MonoBehaviour
                     Happy_p_or_m_text.text = "+20";
                     StartCoroutine(show_how_much_add(3));
                 }
-                StartCoroutine(show_how_much_add(3));
                 break;
 
             case 3:
@@ -722,8 +721,10 @@ public partial class Main_Menager : MonoBehaviour
 
     public void eat_food(int index)
     {
-        // The count is decremented before the effect. The shelf UI catches up on the next
-        // current_amount_of_food call.
+        // An empty slot gives nothing, even before the next current_amount_of_food call hides it.
+        // Otherwise the count is decremented before the effect.
+        if (amount_of_food_int[index] < 1)
+            return;
         amount_of_food_int[index]--;
         switch (index)
         {
