@@ -110,6 +110,8 @@ public partial class Main_Menager : MonoBehaviour
         // ekstraklasa_done is stored between predictions and results, but only the field values
         // matter to the formatter, not this order.
         data.ekstraklasa_done = ekstraklasa_done;
+        data.ekstraklasa_earned = ekstraklasa_earned;
+        data.ekstraklasa_happy = ekstraklasa_happy;
 
         for (int i = 0; i < 16; i += 2)
         {
@@ -163,6 +165,8 @@ public partial class Main_Menager : MonoBehaviour
         }
 
         data.premierleuge_done = premierleuge_done;
+        data.premierleuge_earned = premierleuge_earned;
+        data.premierleuge_happy = premierleuge_happy;
 
         for (int i = 0; i < 16; i += 2)
         {
@@ -215,6 +219,8 @@ public partial class Main_Menager : MonoBehaviour
         }
 
         data.laliga_done = laliga_done;
+        data.laliga_earned = laliga_earned;
+        data.laliga_happy = laliga_happy;
 
         for (int i = 0; i < 16; i += 2)
         {

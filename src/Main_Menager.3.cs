@@ -111,6 +111,8 @@ public partial class Main_Menager : MonoBehaviour {
                 }
             }
             ekstraklasa_done = data.ekstraklasa_done;
+            ekstraklasa_earned = data.ekstraklasa_earned;
+            ekstraklasa_happy = data.ekstraklasa_happy;
 
             for (int i = 0; i < 16; i += 2)
             {
@@ -236,6 +238,8 @@ public partial class Main_Menager : MonoBehaviour {
                 }
             }
             premierleuge_done = data.premierleuge_done;
+            premierleuge_earned = data.premierleuge_earned;
+            premierleuge_happy = data.premierleuge_happy;
 
             for (int i = 0; i < 16; i += 2)
             {
@@ -360,6 +364,8 @@ public partial class Main_Menager : MonoBehaviour {
                 }
             }
             laliga_done = data.laliga_done;
+            laliga_earned = data.laliga_earned;
+            laliga_happy = data.laliga_happy;
 
             for (int i = 0; i < 16; i += 2)
             {

@@ -14,6 +14,8 @@ public class PlayerData
     public int premierleuge_wait, laliga_wait;
     public int ekstraklasa_round, premierleuge_round, laliga_round;
     public int ekstraklasa_done, premierleuge_done, laliga_done;
+    public int ekstraklasa_earned, premierleuge_earned, laliga_earned;
+    public int ekstraklasa_happy, premierleuge_happy, laliga_happy;
     public Dictionary<string, ekstraklasa> EKSTRA = new Dictionary<string, ekstraklasa>();
     public Dictionary<string, premer_leuge> PREMIER = new Dictionary<string, premer_leuge>();
     public Dictionary<string, la_liga> LALIGA = new Dictionary<string, la_liga>();

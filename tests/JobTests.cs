@@ -281,7 +281,8 @@ public class JobTests
         Assert.Equal("#00FF00FF", s.Colour(home >= 100 ? league + "_beat_draws[0]" : league + "_beat_buttons[" + home % 2 + "]"));
         Assert.Equal("#00FF00FF", s.Colour(away >= 100 ? league + "_beat_draws[1]" : league + "_beat_buttons[" + (2 + away % 2) + "]"));
 
-        s.Type("demo");
+        // The win waits for its payday through a save and a load.
+        s.Type("Save", "back_to_menu", "load_game", "demo");
         double paid = money - 10 + (int)win;
         Assert.Equal(paid, s.Number("Money_in_corner"));
         Assert.InRange(s.Number("Happy_p_or_m_text"), 50, 99);
