@@ -204,8 +204,6 @@ public partial class Main_Menager : MonoBehaviour
                 EKSTRA[clubs_array_string[i + 1]].course = System.Math.Round((first_team_chance / second_team_chance) + 1, 2);
                 draw_cours = Mathf.Abs((float)EKSTRA[clubs_array_string[i]].course - (float)EKSTRA[clubs_array_string[i + 1]].course) + 1;
 
-                rounded_first = System.Math.Round(first_team_cours, 2);
-                rounded_second = System.Math.Round(second_team_cours, 2);
                 rounded_draw = System.Math.Round(draw_cours, 2);
 
                 course_text[i].text = EKSTRA[clubs_array_string[i]].course.ToString();
@@ -226,7 +224,6 @@ public partial class Main_Menager : MonoBehaviour
 
             // OrderByDescending is a stable sort, so clubs level on points keep the dictionary's
             // enumeration order. No tiebreak on goals is applied here.
-            var EKSTRA_sort_by_goals = EKSTRA.OrderByDescending(pair => pair.Value.goals);
             var EKSTRA_sort_by_points = EKSTRA.OrderByDescending(pair => pair.Value.points);
             int count = 0;
             foreach (KeyValuePair<string, ekstraklasa> pair in EKSTRA_sort_by_points)
@@ -359,8 +356,6 @@ public partial class Main_Menager : MonoBehaviour
                 PREMIER[premierleuge_clubs_array_string[i + 1]].course = System.Math.Round((first_team_chance / second_team_chance) + 1, 2);
                 draw_cours = Mathf.Abs((float)PREMIER[premierleuge_clubs_array_string[i]].course - (float)PREMIER[premierleuge_clubs_array_string[i + 1]].course) + 1;
 
-                rounded_first = System.Math.Round(first_team_cours, 2);
-                rounded_second = System.Math.Round(second_team_cours, 2);
                 rounded_draw = System.Math.Round(draw_cours, 2);
 
                 premierleuge_course_text[i].text = PREMIER[premierleuge_clubs_array_string[i]].course.ToString();
@@ -377,14 +372,13 @@ public partial class Main_Menager : MonoBehaviour
                 draw_count_in_loop++;
             }
 
-            var PREMIER_sort_by_goals = PREMIER.OrderByDescending(pair => pair.Value.goals);
             var PREMIER_sort_by_points = PREMIER.OrderByDescending(pair => pair.Value.points);
             int count = 0;
             // Ties on points keep dictionary enumeration order, because OrderByDescending is
             // stable.
             foreach (KeyValuePair<string, premer_leuge> pair in PREMIER_sort_by_points)
             {
-                UnityEngine.Debug.Log(pair.Key.ToString() + " ma " + pair.Value.points + " pkt " + pair.Value.wins + " wyg. " +
+                UnityEngine.Debug.Log(pair.Key + " ma " + pair.Value.points + " pkt " + pair.Value.wins + " wyg. " +
                  pair.Value.loses + " prz. " + pair.Value.draws + " rem.");
 
                 premierleuge_team_names[count].text = pair.Value.name;

@@ -455,7 +455,6 @@ public partial class Main_Menager : MonoBehaviour{
                 audioS.clip = buy_something;
                 audioS.Play();
                 bool win = true; //domyslnie on wygrał
-                int temp;
                 int int1 = 0;
                 int int2 = 0;
                 int int3 = 0;
@@ -468,7 +467,7 @@ public partial class Main_Menager : MonoBehaviour{
                 // shown rows to the left, two team slots per row, and int2 counts the draw slots.
                 // With picks on matches 1 and 4, those picks land in rows 0 and 1.
                 for (int i  = 0; i < 16; i += 2){
-                    if (predictions.TryGetValue(i, out temp)){//Jesli dobrze postawiles zaklad wtedy
+                    if (predictions.TryGetValue(i, out _)){//Jesli dobrze postawiles zaklad wtedy
                         int3 += 1;
                         // The crests come from the club names at indices i and i+1, so
                         // clubs_array_string must hold the home club at the even index and the
@@ -559,7 +558,6 @@ public partial class Main_Menager : MonoBehaviour{
                 audioS.clip = buy_something;
                 audioS.Play();
                 bool win = true; //domyslnie on wygrał
-                int temp;
                 int int1 = 0;
                 int int2 = 0;
                 int int3 = 0;
@@ -567,7 +565,7 @@ public partial class Main_Menager : MonoBehaviour{
                     i.SetActive(true);
                 }
                 for (int i  = 0; i < 16; i += 2){
-                    if (premierleuge_predictions.TryGetValue(i, out temp)){//Jesli dobrze postawiles zaklad wtedy
+                    if (premierleuge_predictions.TryGetValue(i, out _)){//Jesli dobrze postawiles zaklad wtedy
                         int3 += 1;
                         // premierleuge_clubs_array_string must pair the home club at the even
                         // index with the away club at the next odd one.
@@ -646,7 +644,6 @@ public partial class Main_Menager : MonoBehaviour{
                 audioS.clip = buy_something;
                 audioS.Play();
                 bool win = true; //domyslnie on wygrał
-                int temp;
                 int int1 = 0;
                 int int2 = 0;
                 int int3 = 0;
@@ -654,7 +651,7 @@ public partial class Main_Menager : MonoBehaviour{
                     i.SetActive(true);
                 }
                 for (int i  = 0; i < 16; i += 2){
-                    if (laliga_predictions.TryGetValue(i, out temp)){//Jesli dobrze postawiles zaklad wtedy
+                    if (laliga_predictions.TryGetValue(i, out _)){//Jesli dobrze postawiles zaklad wtedy
                         int3 += 1;
                         // laliga_clubs_array_string must pair the home club at the even index with
                         // the away club at the next odd one.

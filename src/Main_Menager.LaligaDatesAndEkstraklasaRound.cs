@@ -126,8 +126,6 @@ public partial class Main_Menager : MonoBehaviour
                 // that is 1.83, and equal teams get 1.
                 draw_cours = Mathf.Abs((float)LALIGA[laliga_clubs_array_string[i]].course - (float)LALIGA[laliga_clubs_array_string[i + 1]].course) + 1;
 
-                rounded_first = Math.Round((first_team_cours), 2);
-                rounded_second = Math.Round((second_team_cours), 2);
                 rounded_draw = Math.Round((draw_cours), 2);
 
                 laliga_course_text[i].text = LALIGA[laliga_clubs_array_string[i]].course.ToString();
@@ -146,10 +144,6 @@ public partial class Main_Menager : MonoBehaviour
                 draw_count_in_loop++;
             }
 
-
-            var sortedLALIGA = from pair in LALIGA
-                               orderby pair.Value.goals descending
-                               select pair;
 
             var sortedLALIGA_1 = from pair in LALIGA
                                  orderby pair.Value.points descending
@@ -294,8 +288,6 @@ public partial class Main_Menager : MonoBehaviour
             // move, so the badges sorted by club_array match the names in clubs_array_string. Each
             // temporary must be read before its slot is overwritten, so the statement order
             // matters.
-            between = clubs_array_string[3];
-
             between = clubs_array_string[1];
             clubs_array_string[1] = clubs_array_string[0];
 
@@ -390,8 +382,6 @@ public partial class Main_Menager : MonoBehaviour
                 EKSTRA[clubs_array_string[i + 1]].course = Math.Round((((first_team_chance / second_team_chance)) + 1), 2);
                 draw_cours = Mathf.Abs((float)EKSTRA[clubs_array_string[i]].course - (float)EKSTRA[clubs_array_string[i + 1]].course) + 1;
 
-                rounded_first = Math.Round((first_team_cours), 2);
-                rounded_second = Math.Round((second_team_cours), 2);
                 rounded_draw = Math.Round((draw_cours), 2);
 
                 course_text[i].text = EKSTRA[clubs_array_string[i]].course.ToString();
@@ -458,10 +448,6 @@ public partial class Main_Menager : MonoBehaviour
                 draw_count_in_loop++;
             }
             Debug.Log("----------------------------------------------------------------------------");
-
-            var sortedEKSTRA = from pair in EKSTRA
-                               orderby pair.Value.goals descending
-                               select pair;
 
             var sortedEKSTRA_1 = from pair in EKSTRA
                                  orderby pair.Value.points descending

@@ -96,15 +96,13 @@ public partial class Main_Menager : MonoBehaviour {
 
             ekstraklasa_change_dates(true);
 
-            int something;//nie używana zmienna służy do badania czy slonik istnieje
-
             int j = 0;
             int k = 0;
             int m = 0;
 
             for (int i = 0; i < 16; i += 2)
             {
-                if (data.pre.TryGetValue(i, out something))
+                if (data.pre.TryGetValue(i, out _))
                 {
                     predictions[i] = data.pre[i];
                     Debug.Log(predictions[i]);
@@ -131,7 +129,7 @@ public partial class Main_Menager : MonoBehaviour {
 
             for (int i = 0; i < 16; i += 2)
             {
-                if(predictions.TryGetValue(i, out something))
+                if(predictions.TryGetValue(i, out _))
                 {
                     ekstraklasa_beat_gameobjects[k].SetActive(true);
                     ekstraklasa_beat_gameobjects[k + 1].SetActive(true);
@@ -223,15 +221,13 @@ public partial class Main_Menager : MonoBehaviour {
 
             premierleauge_change_dates(true);
 
-            int stareEgipcjany;//nie używana zmienna służy do badania czy slonik istnieje
-
             int l = 0;
             int o = 0;
             int r = 0;
 
             for (int i = 0; i < 16; i += 2)
             {
-                if (data.premierleuge_pre.TryGetValue(i, out stareEgipcjany))
+                if (data.premierleuge_pre.TryGetValue(i, out _))
                 {
                     premierleuge_predictions[i] = data.premierleuge_pre[i];
                     Debug.Log(premierleuge_predictions[i]);
@@ -258,7 +254,7 @@ public partial class Main_Menager : MonoBehaviour {
 
             for (int i = 0; i < 16; i += 2)
             {
-                if (premierleuge_predictions.TryGetValue(i, out stareEgipcjany))
+                if (premierleuge_predictions.TryGetValue(i, out _))
                 {
                     premierleuge_beat_gameobjects[o].SetActive(true);
                     premierleuge_beat_gameobjects[o+1].SetActive(true);
@@ -349,15 +345,13 @@ public partial class Main_Menager : MonoBehaviour {
 
             laliga_change_dates(true);
 
-            int eleganckaMarchewka;//nie używana zmienna służy do badania czy slonik istnieje
-
             int s = 0;
             int u = 0;
             int y = 0;
 
             for (int i = 0; i < 16; i += 2)
             {
-                if (data.laliga_pre.TryGetValue(i, out eleganckaMarchewka))
+                if (data.laliga_pre.TryGetValue(i, out _))
                 {
                     laliga_predictions[i] = data.laliga_pre[i];
                     Debug.Log(laliga_predictions[i]);
@@ -384,7 +378,7 @@ public partial class Main_Menager : MonoBehaviour {
 
             for (int i = 0; i < 16; i += 2)
             {
-                if (laliga_predictions.TryGetValue(i, out eleganckaMarchewka))
+                if (laliga_predictions.TryGetValue(i, out _))
                 {
                     laliga_beat_gameobjects[u].SetActive(true);
                     laliga_beat_gameobjects[u + 1].SetActive(true);

@@ -78,7 +78,6 @@ public partial class Main_Menager : MonoBehaviour {
             // are the adjacent pairs (0,1), (2,3), …, (14,15). The two temporaries leapfrog each
             // other so that every odd index gets the old value two below it before that value is
             // overwritten.
-            between = premierleuge_clubs_array_string[3];
             between = premierleuge_clubs_array_string[1];
             premierleuge_clubs_array_string[1] = premierleuge_clubs_array_string[0];
             btw = premierleuge_clubs_array_string[3];
@@ -170,8 +169,6 @@ public partial class Main_Menager : MonoBehaviour {
                 // this is |1.67−2.5|+1 = 1.83. Evenly matched sides get draw odds near 1.
                 draw_cours = Mathf.Abs((float)PREMIER[premierleuge_clubs_array_string[i]].course - (float)PREMIER[premierleuge_clubs_array_string[i + 1]].course) + 1;
 
-                rounded_first = System.Math.Round(first_team_cours, 2);
-                rounded_second = System.Math.Round(second_team_cours, 2);
                 rounded_draw = System.Math.Round(draw_cours, 2);
 
                 premierleuge_course_text[i].text = PREMIER[premierleuge_clubs_array_string[i]].course.ToString();
@@ -379,7 +376,6 @@ public partial class Main_Menager : MonoBehaviour {
             }
 
             // The ring rotation 0→1→3→…→15→14→…→2→0 produces new adjacent pairings each round.
-            between = laliga_clubs_array_string[3];
             between = laliga_clubs_array_string[1];
             laliga_clubs_array_string[1] = laliga_clubs_array_string[0];
             btw = laliga_clubs_array_string[3];
@@ -459,8 +455,6 @@ public partial class Main_Menager : MonoBehaviour {
 
                 draw_cours = Mathf.Abs((float)LALIGA[laliga_clubs_array_string[i]].course - (float)LALIGA[laliga_clubs_array_string[i + 1]].course) + 1;
 
-                rounded_first = System.Math.Round(first_team_cours, 2);
-                rounded_second = System.Math.Round(second_team_cours, 2);
                 rounded_draw = System.Math.Round(draw_cours, 2);
 
                 laliga_course_text[i].text = LALIGA[laliga_clubs_array_string[i]].course.ToString();

@@ -95,14 +95,12 @@ public partial class Main_Menager : MonoBehaviour
             Debug.Log(EKSTRA[clubs_array_string[i + 1]].name + " " + EKSTRA[clubs_array_string[i + 1]].course);
         }
 
-        // The out value is discarded. TryGetValue is only used to skip fixtures the player has not
-        // predicted yet.
-        int tmp_value_of_pre;
+        // TryGetValue is only used to skip fixtures the player has not predicted yet.
         for (int i = 0; i < 16; i = i + 2)
         {
             // Only even indices, one per fixture pair, are checked. A fixture with no prediction
             // leaves data.pre[i] at whatever PlayerData starts it with.
-            if (predictions.TryGetValue(i, out tmp_value_of_pre))
+            if (predictions.TryGetValue(i, out _))
         
                 data.pre[i]=predictions[i];
         }
@@ -154,12 +152,11 @@ public partial class Main_Menager : MonoBehaviour
             
         }
 
-        int tmp_value_of_pre_1;
         for (int i = 0; i < 16; i = i + 2)
         {
             // As with the Ekstraklasa, only predicted fixtures are written. Unpredicted slots in
             // premierleuge_pre keep their defaults.
-            if (premierleuge_predictions.TryGetValue(i, out tmp_value_of_pre_1))
+            if (premierleuge_predictions.TryGetValue(i, out _))
         
                 data.premierleuge_pre[i] = premierleuge_predictions[i];
         }
@@ -208,12 +205,11 @@ public partial class Main_Menager : MonoBehaviour
             
         }
 
-        int tmp_value_of_pre_2;
         for (int i = 0; i < 16; i = i + 2)
         {
             // Only even-indexed fixtures that already have a prediction are written into
             // laliga_pre.
-            if (laliga_predictions.TryGetValue(i, out tmp_value_of_pre_2))
+            if (laliga_predictions.TryGetValue(i, out _))
         
                 data.laliga_pre[i] = laliga_predictions[i];
         }

@@ -47,7 +47,7 @@ public partial class Main_Menager : MonoBehaviour
         Watford, Everton, West_Ham, Brighton, Crystal_Palace, Newcastle, Cardiff, Southampton,
         Barcelona, Atletico_M, Sevilla, Real_M, Deportivo_A, Real_B, Getafe, Espanyol,
         Levante, Valencia, Celta, Eibar, Real_S, Villarreal, Athletic_B, Rayo;
-    private double rounded_first, rounded_second, rounded_draw, amout_course, amount_possibe_win,
+    private double rounded_draw, amout_course, amount_possibe_win,
         premierleuge_amout_course, premierleuge_amount_possibe_win,
         laliga_amout_course, laliga_amount_possibe_win;
     private bool can_buy, ekstraklasa_akcepted, premierleuge_akcepted, laliga_akcepted,
@@ -89,8 +89,7 @@ public partial class Main_Menager : MonoBehaviour
         premierleuge_results_images, premierleuge_beat_image, premierleuge_beat_buttons, premierleuge_beat_draws, premierleuge_podium_image,
         laliga_button_images, laliga_draw_images, laliga_table_images,
         laliga_results_images, laliga_beat_image, laliga_beat_buttons, laliga_beat_draws, laliga_podium_image;
-    private float first_team_chance = 0, second_team_chance = 0, first_team_cours, second_team_cours,
-        draw_cours;
+    private float first_team_chance = 0, second_team_chance = 0, draw_cours;
     /// <summary>
     /// Each league holds exactly sixteen entries, indices 0 to 15.
     /// </summary>
