@@ -444,73 +444,73 @@ public partial class Main_Menager : MonoBehaviour{
             ekstraklasa_done = 1; //Gracz zrobil jakies ststys do piłki
             // int.Parse throws if to_pay shows anything that is not a whole number, and in that
             // case nothing is charged.
-            int a = int.Parse(to_pay.text); //kwota ktora zaplacilismy
+            int stake = int.Parse(to_pay.text); //kwota ktora zaplacilismy
             // A stake equal to the whole balance is allowed, because the balance may reach exactly
             // zero.
-            if ((money - a) >= 0){
+            if ((money - stake) >= 0){
                 // Setting this flag blocks a second settlement and also blocks clear_ for this
                 // league, so the picks stay locked once the coupon is paid.
                 ekstraklasa_akcepted = true;
-                money -= a;
+                money -= stake;
                 audioS.clip = buy_something;
                 audioS.Play();
                 bool win = true; //domyslnie on wygrał
-                int int1 = 0;
-                int int2 = 0;
-                int int3 = 0;
+                int team_slot = 0;
+                int draw_slot = 0;
+                int picks = 0;
                 // All result rows are shown first and the unused tail is hidden after the loop,
                 // once the number of placed picks is known.
                 foreach(GameObject i in ekstraklasa_beat_gameobjects){
                     i.SetActive(true);
                 }
-                // Only even keys hold predictions, one per match across 8 matches. int1 packs the
-                // shown rows to the left, two team slots per row, and int2 counts the draw slots.
+                // Only even keys hold predictions, one per match across 8 matches. team_slot packs
+                // the shown rows to the left, two team slots per row, and draw_slot counts the draw
+                // slots.
                 // With picks on matches 1 and 4, those picks land in rows 0 and 1.
                 for (int i  = 0; i < 16; i += 2){
                     if (predictions.TryGetValue(i, out _)){//Jesli dobrze postawiles zaklad wtedy
-                        int3 += 1;
+                        picks += 1;
                         // The crests come from the club names at indices i and i+1, so
                         // clubs_array_string must hold the home club at the even index and the
                         // away club at the next odd one.
-                        ekstraklasa_beat_image[int1].sprite = EKSTRA[clubs_array_string[i]].image;
-                        ekstraklasa_beat_image[int1 + 1].sprite = EKSTRA[clubs_array_string[i + 1]].image;
+                        ekstraklasa_beat_image[team_slot].sprite = EKSTRA[clubs_array_string[i]].image;
+                        ekstraklasa_beat_image[team_slot + 1].sprite = EKSTRA[clubs_array_string[i + 1]].image;
                         // results uses the same even key and the same codes as predictions: 1 for
                         // home, 2 for away and 0 for a draw.
                         if (predictions[i] == results[i]){
                             if (predictions[i] == 1){
-                                ekstraklasa_beat_buttons[int1].color = Color.green;
+                                ekstraklasa_beat_buttons[team_slot].color = Color.green;
                             }
                             else if (predictions[i] == 0){
-                                ekstraklasa_beat_draws[int2].color = Color.green;
+                                ekstraklasa_beat_draws[draw_slot].color = Color.green;
                             }
                             else{
-                                ekstraklasa_beat_buttons[int1 + 1].color = Color.green;
+                                ekstraklasa_beat_buttons[team_slot + 1].color = Color.green;
                             }
                         }
                         else{
                             if (predictions[i] == 1){
-                                ekstraklasa_beat_buttons[int1].color = Color.red;
+                                ekstraklasa_beat_buttons[team_slot].color = Color.red;
                             }
                             else if (predictions[i] == 0){
-                                ekstraklasa_beat_draws[int2].color = Color.red;
+                                ekstraklasa_beat_draws[draw_slot].color = Color.red;
                             }
                             else{
-                                ekstraklasa_beat_buttons[int1 + 1].color = Color.red;
+                                ekstraklasa_beat_buttons[team_slot + 1].color = Color.red;
                             }
                             // A single wrong pick loses the whole coupon, and the loop still goes
                             // on so that every pick gets coloured.
                             win = false;
                         }
-                        int1 += 2;
-                        int2 += 1;
+                        team_slot += 2;
+                        draw_slot += 1;
                     }
                     else{
                         Debug.Log("no beatXDDDDDDDDDDDDDD");
                     }
                 }
-                // int3 counts the placed picks. With zero picks the stake is still taken and no
-                // winnings are paid.
-                if (int3 > 0){
+                // With zero picks the stake is still taken and no winnings are paid.
+                if (picks > 0){
                     if (win){
                         ekstraklasa_win_or_lose_results.text = "Wygrana: " + amount_possibe_win.ToString() + " zł";
                         // The possible win is truncated to an int, so 37.9 pays out 37.
@@ -527,9 +527,9 @@ public partial class Main_Menager : MonoBehaviour{
                 else{
                     ekstraklasa_win_or_lose_results.text = "Brak kuponu (cienias)";
                 }
-                // This hides the rows past the last filled slot. With 3 picks int1 is 6, so slots
-                // 6–15 are hidden.
-                for (int i = int1; i < 16; i += 2){
+                // This hides the rows past the last filled slot. With 3 picks team_slot is 6, so
+                // slots 6–15 are hidden.
+                for (int i = team_slot; i < 16; i += 2){
                     ekstraklasa_beat_gameobjects[i].SetActive(false);
                     ekstraklasa_beat_gameobjects[i + 1].SetActive(false);
                 }
@@ -551,57 +551,57 @@ public partial class Main_Menager : MonoBehaviour{
             premierleuge_earned = 0;
             premierleuge_happy = 0;
             premierleuge_done = 1;
-            int a = int.Parse(premierleuge_to_pay.text);
-            if ((money - a) >= 0){
+            int stake = int.Parse(premierleuge_to_pay.text);
+            if ((money - stake) >= 0){
                 premierleuge_akcepted = true;
-                money -= a;
+                money -= stake;
                 audioS.clip = buy_something;
                 audioS.Play();
                 bool win = true; //domyslnie on wygrał
-                int int1 = 0;
-                int int2 = 0;
-                int int3 = 0;
+                int team_slot = 0;
+                int draw_slot = 0;
+                int picks = 0;
                 foreach(GameObject i in premierleuge_beat_gameobjects){
                     i.SetActive(true);
                 }
                 for (int i  = 0; i < 16; i += 2){
                     if (premierleuge_predictions.TryGetValue(i, out _)){//Jesli dobrze postawiles zaklad wtedy
-                        int3 += 1;
+                        picks += 1;
                         // premierleuge_clubs_array_string must pair the home club at the even
                         // index with the away club at the next odd one.
-                        premierleuge_beat_image[int1].sprite = PREMIER[premierleuge_clubs_array_string[i]].image;
-                        premierleuge_beat_image[int1 + 1].sprite = PREMIER[premierleuge_clubs_array_string[i + 1]].image;
+                        premierleuge_beat_image[team_slot].sprite = PREMIER[premierleuge_clubs_array_string[i]].image;
+                        premierleuge_beat_image[team_slot + 1].sprite = PREMIER[premierleuge_clubs_array_string[i + 1]].image;
                         if (premierleuge_predictions[i] == premierleuge_results[i]){
                             if (premierleuge_predictions[i] == 1){
-                                premierleuge_beat_buttons[int1].color = Color.green;
+                                premierleuge_beat_buttons[team_slot].color = Color.green;
                             }
                             else if (premierleuge_predictions[i] == 0){
-                                premierleuge_beat_draws[int2].color = Color.green;
+                                premierleuge_beat_draws[draw_slot].color = Color.green;
                             }
                             else{
-                                premierleuge_beat_buttons[int1 + 1].color = Color.green;
+                                premierleuge_beat_buttons[team_slot + 1].color = Color.green;
                             }
                         }
                         else{
                             if (premierleuge_predictions[i] == 1){
-                                premierleuge_beat_buttons[int1].color = Color.red;
+                                premierleuge_beat_buttons[team_slot].color = Color.red;
                             }
                             else if (premierleuge_predictions[i] == 0){
-                                premierleuge_beat_draws[int2].color = Color.red;
+                                premierleuge_beat_draws[draw_slot].color = Color.red;
                             }
                             else{
-                                premierleuge_beat_buttons[int1 + 1].color = Color.red;
+                                premierleuge_beat_buttons[team_slot + 1].color = Color.red;
                             }
                             win = false;
                         }
-                        int1 += 2;
-                        int2 += 1;
+                        team_slot += 2;
+                        draw_slot += 1;
                     }
                     else{
                         Debug.Log("no beatXDDDDDDDDDDDDDD");
                     }
                 }
-                if (int3 > 0){
+                if (picks > 0){
                     if (win){
                         premierleuge_win_or_lose_results.text = "Wygrana: " + premierleuge_amount_possibe_win.ToString() + " zł";
                         premierleuge_earned += (int)premierleuge_amount_possibe_win;
@@ -615,7 +615,7 @@ public partial class Main_Menager : MonoBehaviour{
                 else{
                     premierleuge_win_or_lose_results.text = "Brak kuponu (cienias)";
                 }
-                for (int i = int1; i < 16; i += 2){
+                for (int i = team_slot; i < 16; i += 2){
                     premierleuge_beat_gameobjects[i].SetActive(false);
                     premierleuge_beat_gameobjects[i + 1].SetActive(false);
                     Debug.Log("A");
@@ -637,57 +637,57 @@ public partial class Main_Menager : MonoBehaviour{
             laliga_earned = 0;
             laliga_happy = 0;
             laliga_done = 1;
-            int a = int.Parse(laliga_to_pay.text);
-            if ((money - a) >= 0){
+            int stake = int.Parse(laliga_to_pay.text);
+            if ((money - stake) >= 0){
                 laliga_akcepted = true;
-                money -= a;
+                money -= stake;
                 audioS.clip = buy_something;
                 audioS.Play();
                 bool win = true; //domyslnie on wygrał
-                int int1 = 0;
-                int int2 = 0;
-                int int3 = 0;
+                int team_slot = 0;
+                int draw_slot = 0;
+                int picks = 0;
                 foreach(GameObject i in laliga_beat_gameobjects){
                     i.SetActive(true);
                 }
                 for (int i  = 0; i < 16; i += 2){
                     if (laliga_predictions.TryGetValue(i, out _)){//Jesli dobrze postawiles zaklad wtedy
-                        int3 += 1;
+                        picks += 1;
                         // laliga_clubs_array_string must pair the home club at the even index with
                         // the away club at the next odd one.
-                        laliga_beat_image[int1].sprite = LALIGA[laliga_clubs_array_string[i]].image;
-                        laliga_beat_image[int1 + 1].sprite = LALIGA[laliga_clubs_array_string[i + 1]].image;
+                        laliga_beat_image[team_slot].sprite = LALIGA[laliga_clubs_array_string[i]].image;
+                        laliga_beat_image[team_slot + 1].sprite = LALIGA[laliga_clubs_array_string[i + 1]].image;
                         if (laliga_predictions[i] == laliga_results[i]){
                             if (laliga_predictions[i] == 1){
-                                laliga_beat_buttons[int1].color = Color.green;
+                                laliga_beat_buttons[team_slot].color = Color.green;
                             }
                             else if (laliga_predictions[i] == 0){
-                                laliga_beat_draws[int2].color = Color.green;
+                                laliga_beat_draws[draw_slot].color = Color.green;
                             }
                             else{
-                                laliga_beat_buttons[int1 + 1].color = Color.green;
+                                laliga_beat_buttons[team_slot + 1].color = Color.green;
                             }
                         }
                         else{
                             if (laliga_predictions[i] == 1){
-                                laliga_beat_buttons[int1].color = Color.red;
+                                laliga_beat_buttons[team_slot].color = Color.red;
                             }
                             else if (laliga_predictions[i] == 0){
-                                laliga_beat_draws[int2].color = Color.red;
+                                laliga_beat_draws[draw_slot].color = Color.red;
                             }
                             else{
-                                laliga_beat_buttons[int1 + 1].color = Color.red;
+                                laliga_beat_buttons[team_slot + 1].color = Color.red;
                             }
                             win = false;
                         }
-                        int1 += 2;
-                        int2 += 1;
+                        team_slot += 2;
+                        draw_slot += 1;
                     }
                     else{
                         Debug.Log("no beatXDDDDDDDDDDDDDD");
                     }
                 }
-                if (int3 > 0){
+                if (picks > 0){
                     if (win){
                         laliga_win_or_lose_results.text = "Wygrana: " + laliga_amount_possibe_win.ToString() + " zł";
                         laliga_earned += (int)laliga_amount_possibe_win;
@@ -701,7 +701,7 @@ public partial class Main_Menager : MonoBehaviour{
                 else{
                     laliga_win_or_lose_results.text = "Brak kuponu (cienias)";
                 }
-                for (int i = int1; i < 16; i += 2){
+                for (int i = team_slot; i < 16; i += 2){
                     laliga_beat_gameobjects[i].SetActive(false);
                     laliga_beat_gameobjects[i + 1].SetActive(false);
                     Debug.Log("A");

@@ -7,11 +7,11 @@ using UnityEngine.SceneManagement;
 public partial class Main_Menager : MonoBehaviour
 {
     /// <summary>
-    /// Applies the effects of a new day when one is true: day label, rooster, league start or
-    /// payout, ad, and the hunger and health drain. When one is false it only refreshes the day
+    /// Applies the effects of a new day when new_day is true: day label, rooster, league start or
+    /// payout, ad, and the hunger and health drain. When new_day is false it only refreshes the day
     /// label, which resume_courtines relies on so the same day is not paid twice.
     /// </summary>
-    void check_week(bool one)
+    void check_week(bool new_day)
     {
         //Check which day it is
         switch (week_day)
@@ -20,7 +20,7 @@ public partial class Main_Menager : MonoBehaviour
             // LaLiga follow the same pairing on Wednesday/Thursday and Friday/Saturday.
             case 1:
                 week_day_text.text = "Poniedziałek";
-                if(one)
+                if(new_day)
                 {
                     audioS.PlayOneShot(rooster);
                     next_round_ekstraklasa();
@@ -31,7 +31,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 2:
                 week_day_text.text = "Wtorek";
-                if(one)
+                if(new_day)
                 {
                     // Clearing the done counter here lets the next Monday round count from zero.
                     ekstraklasa_done = 0;
@@ -56,7 +56,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 3:
                 week_day_text.text = "Środa";
-                if(one)
+                if(new_day)
                 {
                     audioS.PlayOneShot(rooster);
                     // A wait of 7 skips exactly one round start and is then reset to 0. Thursday
@@ -76,7 +76,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 4:
                 week_day_text.text = "Czwartek";
-                if(one)
+                if(new_day)
                 {
                     // Overwrites any pending wait, so a skip set during the week only lasts until
                     // Thursday.
@@ -99,7 +99,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 5:
                 week_day_text.text = "Piątek";
-                if(one)
+                if(new_day)
                 {
                     audioS.PlayOneShot(rooster);
                     // Same one-time skip as the Premier League: 7 skips this Friday's round, and
@@ -119,7 +119,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 6:
                 week_day_text.text = "Sobota";
-                if(one)
+                if(new_day)
                 {
                     laliga_wait = 123;
                     laliga_done = 0;
@@ -140,7 +140,7 @@ public partial class Main_Menager : MonoBehaviour
 
             case 7:
                 week_day_text.text = "Niedziela";
-                if(one)
+                if(new_day)
                 {
                     audioS.PlayOneShot(rooster);
                     showInterstitialAd3();
@@ -150,7 +150,7 @@ public partial class Main_Menager : MonoBehaviour
 
         // Hunger is skipped once after Sleep or demo, which set slept before calling this. The
         // flag is cleared so only that one night is spared. Health always drains.
-        if(one)
+        if(new_day)
         {
         //Calculate how hungry can be and change text
          if(!slept)
@@ -632,12 +632,12 @@ public partial class Main_Menager : MonoBehaviour
     }
     void check_if_all_challenges_done()
     {
-        bool all_done = false;
+        bool one_not_done = false;
         for(int i = 0; i < 14; i++)
         {
             if(challenge_done[i] == 0)
             {
-                all_done = true;
+                one_not_done = true;
                 break;
             }
         }

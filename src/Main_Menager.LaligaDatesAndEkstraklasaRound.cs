@@ -81,15 +81,15 @@ public partial class Main_Menager : MonoBehaviour
 
             // LINQ OrderBy is stable and club_array values are unique after the rotation. This
             // puts the badges in slot order, so image k-1 shows slot k.
-            var sortedLALIGA_2 = from pair in LALIGA
+            var LALIGA_position = from pair in LALIGA
                                  orderby pair.Value.club_array
                                  select pair;
 
-            int ints_2 = 0;
-            foreach (KeyValuePair<String, la_liga> pair in sortedLALIGA_2)
+            int position_count = 0;
+            foreach (KeyValuePair<String, la_liga> pair in LALIGA_position)
             {
-                laliga_images[ints_2].sprite = pair.Value.image;
-                ints_2++;
+                laliga_images[position_count].sprite = pair.Value.image;
+                position_count++;
             }
 
            
@@ -145,25 +145,25 @@ public partial class Main_Menager : MonoBehaviour
             }
 
 
-            var sortedLALIGA_1 = from pair in LALIGA
+            var LALIGA_sort_by_points = from pair in LALIGA
                                  orderby pair.Value.points descending
                                  select pair;
 
-            int ints = 0;
+            int table_row = 0;
 
             // The table rows are ordered by points only. Clubs on equal points keep the
             // dictionary's enumeration order, because OrderBy is stable.
-            foreach (KeyValuePair<String, la_liga> pair in sortedLALIGA_1)
+            foreach (KeyValuePair<String, la_liga> pair in LALIGA_sort_by_points)
             {
                 Debug.Log(pair.Key + " ma " + pair.Value.points.ToString() + " pkt " + pair.Value.wins + " wyg. " + pair.Value.loses + " prz. " + pair.Value.draws + " rem.");
-                laliga_team_names[ints].text = pair.Value.name;
-                laliga_table_images[ints].sprite = pair.Value.image;
-                laliga_table_loses[ints].text = pair.Value.loses.ToString();
-                laliga_table_wins[ints].text = pair.Value.wins.ToString();
-                laliga_table_draws[ints].text = pair.Value.draws.ToString();
-                laliga_table_points[ints].text = pair.Value.points.ToString();
-                laliga_table_goals[ints].text = pair.Value.goals.ToString();
-                ints++;
+                laliga_team_names[table_row].text = pair.Value.name;
+                laliga_table_images[table_row].sprite = pair.Value.image;
+                laliga_table_loses[table_row].text = pair.Value.loses.ToString();
+                laliga_table_wins[table_row].text = pair.Value.wins.ToString();
+                laliga_table_draws[table_row].text = pair.Value.draws.ToString();
+                laliga_table_points[table_row].text = pair.Value.points.ToString();
+                laliga_table_goals[table_row].text = pair.Value.goals.ToString();
+                table_row++;
             }
         }
         else
@@ -178,34 +178,34 @@ public partial class Main_Menager : MonoBehaviour
             // off.
             laliga_podium.SetActive(true);
 
-            var sortedLALIGA = from pair in LALIGA
+            var LALIGA_sort_by_points = from pair in LALIGA
                                orderby pair.Value.points descending
                                select pair;
 
 
-            int i_2 = 0;
-            int i_3 = 0;
+            int count = 0;
+            int podium_stats = 0;
 
-            foreach (KeyValuePair<String, la_liga> pair in sortedLALIGA)
+            foreach (KeyValuePair<String, la_liga> pair in LALIGA_sort_by_points)
             {
 
                 // Only the top three clubs by points are shown.
-                if (i_2 < 3)
+                if (count < 3)
                 {
                     // Each podium club fills four consecutive stat fields (points, wins, draws,
-                    // losses), so i_3 runs from 0 to 11.
-                    laliga_podium_stats_text[i_3].text = pair.Value.points.ToString() + " punkty";
-                    i_3++;
-                    laliga_podium_stats_text[i_3].text = pair.Value.wins.ToString() + " zwycięstwa";
-                    i_3++;
-                    laliga_podium_stats_text[i_3].text = pair.Value.draws.ToString() + " remisy";
-                    i_3++;
-                    laliga_podium_stats_text[i_3].text = pair.Value.loses.ToString() + " porażki";
-                    i_3++;
+                    // losses), so podium_stats runs from 0 to 11.
+                    laliga_podium_stats_text[podium_stats].text = pair.Value.points.ToString() + " punkty";
+                    podium_stats++;
+                    laliga_podium_stats_text[podium_stats].text = pair.Value.wins.ToString() + " zwycięstwa";
+                    podium_stats++;
+                    laliga_podium_stats_text[podium_stats].text = pair.Value.draws.ToString() + " remisy";
+                    podium_stats++;
+                    laliga_podium_stats_text[podium_stats].text = pair.Value.loses.ToString() + " porażki";
+                    podium_stats++;
 
-                    laliga_podium_image[i_2].sprite = pair.Value.image;
-                    laliga_podium_text[i_2].text = pair.Value.name;
-                    i_2++;
+                    laliga_podium_image[count].sprite = pair.Value.image;
+                    laliga_podium_text[count].text = pair.Value.name;
+                    count++;
                 }
                 else
                 {
@@ -350,15 +350,15 @@ public partial class Main_Menager : MonoBehaviour
                 }
             }
 
-            var sortedEKSTRA_2 = from pair in EKSTRA
+            var EKSTRA_position = from pair in EKSTRA
                                  orderby pair.Value.club_array
                                  select pair;
 
-            int ints_2 = 0;
-            foreach (KeyValuePair<String, ekstraklasa> pair in sortedEKSTRA_2)
+            int position_count = 0;
+            foreach (KeyValuePair<String, ekstraklasa> pair in EKSTRA_position)
             {
-                ekstraklasa_images[ints_2].sprite = pair.Value.image;
-                ints_2++;
+                ekstraklasa_images[position_count].sprite = pair.Value.image;
+                position_count++;
             }
 
             draw_count_in_loop = 0;
@@ -449,24 +449,24 @@ public partial class Main_Menager : MonoBehaviour
             }
             Debug.Log("----------------------------------------------------------------------------");
 
-            var sortedEKSTRA_1 = from pair in EKSTRA
+            var EKSTRA_sort_by_points = from pair in EKSTRA
                                  orderby pair.Value.points descending
                                  select pair;
 
-            int ints = 0;
+            int table_row = 0;
 
             // The table is ordered by points, with ties broken by dictionary order as in La Liga.
-            foreach (KeyValuePair<String, ekstraklasa> pair in sortedEKSTRA_1)
+            foreach (KeyValuePair<String, ekstraklasa> pair in EKSTRA_sort_by_points)
             {
 
-                ekstraklasa_team_names[ints].text = pair.Value.name;
-                ekstraklasa_table_images[ints].sprite = pair.Value.image;
-                ekstraklasa_table_loses[ints].text = pair.Value.loses.ToString();
-                ekstraklasa_table_wins[ints].text = pair.Value.wins.ToString();
-                ekstraklasa_table_draws[ints].text = pair.Value.draws.ToString();
-                ekstraklasa_table_points[ints].text = pair.Value.points.ToString();
-                ekstraklasa_table_goals[ints].text = pair.Value.goals.ToString();
-                ints++;
+                ekstraklasa_team_names[table_row].text = pair.Value.name;
+                ekstraklasa_table_images[table_row].sprite = pair.Value.image;
+                ekstraklasa_table_loses[table_row].text = pair.Value.loses.ToString();
+                ekstraklasa_table_wins[table_row].text = pair.Value.wins.ToString();
+                ekstraklasa_table_draws[table_row].text = pair.Value.draws.ToString();
+                ekstraklasa_table_points[table_row].text = pair.Value.points.ToString();
+                ekstraklasa_table_goals[table_row].text = pair.Value.goals.ToString();
+                table_row++;
             }
         }
         else
@@ -477,31 +477,31 @@ public partial class Main_Menager : MonoBehaviour
             ekstraklasa_change_dates(false);
             ekstraklasa_podium.SetActive(true);
 
-            var sortedEKSTRA = from pair in EKSTRA
+            var EKSTRA_sort_by_points = from pair in EKSTRA
                                orderby pair.Value.points descending
                                select pair;
 
 
-            int i_2 = 0;
-            int i_3 = 0;
+            int count = 0;
+            int podium_stats = 0;
 
-            foreach (KeyValuePair<String, ekstraklasa> pair in sortedEKSTRA)
+            foreach (KeyValuePair<String, ekstraklasa> pair in EKSTRA_sort_by_points)
             {
                 
-                if (i_2 < 3)
+                if (count < 3)
                 {
-                    ekstraklasa_podium_stats_text[i_3].text = pair.Value.points.ToString() + " punkty";
-                    i_3++;
-                    ekstraklasa_podium_stats_text[i_3].text = pair.Value.wins.ToString() + " zwycięstwa";
-                    i_3++;
-                    ekstraklasa_podium_stats_text[i_3].text = pair.Value.draws.ToString() + " remisy";
-                    i_3++;
-                    ekstraklasa_podium_stats_text[i_3].text = pair.Value.loses.ToString() + " porażki";
-                    i_3++;
+                    ekstraklasa_podium_stats_text[podium_stats].text = pair.Value.points.ToString() + " punkty";
+                    podium_stats++;
+                    ekstraklasa_podium_stats_text[podium_stats].text = pair.Value.wins.ToString() + " zwycięstwa";
+                    podium_stats++;
+                    ekstraklasa_podium_stats_text[podium_stats].text = pair.Value.draws.ToString() + " remisy";
+                    podium_stats++;
+                    ekstraklasa_podium_stats_text[podium_stats].text = pair.Value.loses.ToString() + " porażki";
+                    podium_stats++;
 
-                    ekstraklasa_podium_image[i_2].sprite = pair.Value.image;
-                    ekstraklasa_podium_text[i_2].text = pair.Value.name;
-                    i_2++;
+                    ekstraklasa_podium_image[count].sprite = pair.Value.image;
+                    ekstraklasa_podium_text[count].text = pair.Value.name;
+                    count++;
                 }
                 else
                 {

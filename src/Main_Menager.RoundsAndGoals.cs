@@ -130,14 +130,14 @@ public partial class Main_Menager : MonoBehaviour {
 
             // Lists the crests in slot order. This relies on club_array holding each value 1..16
             // exactly once.
-            var tnp = from pair in PREMIER orderby pair.Value.club_array select pair;
+            var PREMIER_position = from pair in PREMIER orderby pair.Value.club_array select pair;
 
-            int iterator = 0;
+            int position_count = 0;
 
-            foreach (KeyValuePair<string, premer_leuge> team in tnp)
+            foreach (KeyValuePair<string, premer_leuge> team in PREMIER_position)
             {
-                premierleuge_images[iterator].sprite = team.Value.image;
-                iterator++;
+                premierleuge_images[position_count].sprite = team.Value.image;
+                position_count++;
             }
 
             draw_count_in_loop = 0;
@@ -241,11 +241,11 @@ public partial class Main_Menager : MonoBehaviour {
             Debug.Log("----------------------------------------------------------------------------");
 
             //table
-            var sortedDictData2 = from sd in PREMIER orderby sd.Value.points descending select sd;
+            var PREMIER_sort_by_points = from pair in PREMIER orderby pair.Value.points descending select pair;
 
             int table_row = 0;
 
-            foreach (KeyValuePair<string, premer_leuge> team in sortedDictData2)
+            foreach (KeyValuePair<string, premer_leuge> team in PREMIER_sort_by_points)
             {
                 premierleuge_team_names[table_row].text = team.Value.name;
                 premierleuge_table_images[table_row].sprite = team.Value.image;
@@ -272,28 +272,28 @@ public partial class Main_Menager : MonoBehaviour {
 
             // The podium takes the first three clubs by points. Ties are resolved the same way as
             // in the table.
-            var tnp = from pair in PREMIER orderby pair.Value.points descending select pair;
+            var PREMIER_sort_by_points = from pair in PREMIER orderby pair.Value.points descending select pair;
 
-            int iterator = 0;
-            // billy walks the stats texts four at a time (points, wins, draws, losses), so three
-            // clubs need 12 entries.
-            int billy = 0;
-            foreach (KeyValuePair<string, premer_leuge> team in tnp)
+            int count = 0;
+            // podium_stats walks the stats texts four at a time (points, wins, draws, losses), so
+            // three clubs need 12 entries.
+            int podium_stats = 0;
+            foreach (KeyValuePair<string, premer_leuge> team in PREMIER_sort_by_points)
             {
-                if (iterator < 3)
+                if (count < 3)
                 {
-                    premierleuge_podium_stats_text[billy].text = team.Value.points.ToString() + " punkty";
-                    billy += 1;
-                    premierleuge_podium_stats_text[billy].text = team.Value.wins.ToString() + " zwycięstwa";
-                    billy += 1;
-                    premierleuge_podium_stats_text[billy].text = team.Value.draws.ToString() + " remisy";
-                    billy += 1;
-                    premierleuge_podium_stats_text[billy].text = team.Value.loses.ToString() + " porażki";
-                    billy += 1;
+                    premierleuge_podium_stats_text[podium_stats].text = team.Value.points.ToString() + " punkty";
+                    podium_stats += 1;
+                    premierleuge_podium_stats_text[podium_stats].text = team.Value.wins.ToString() + " zwycięstwa";
+                    podium_stats += 1;
+                    premierleuge_podium_stats_text[podium_stats].text = team.Value.draws.ToString() + " remisy";
+                    podium_stats += 1;
+                    premierleuge_podium_stats_text[podium_stats].text = team.Value.loses.ToString() + " porażki";
+                    podium_stats += 1;
 
-                    premierleuge_podium_image[iterator].sprite = team.Value.image;
-                    premierleuge_podium_text[iterator].text = team.Value.name;
-                    iterator++;
+                    premierleuge_podium_image[count].sprite = team.Value.image;
+                    premierleuge_podium_text[count].text = team.Value.name;
+                    count++;
                 }
                 else
                 {
@@ -423,14 +423,14 @@ public partial class Main_Menager : MonoBehaviour {
                 }
             }
 
-            var tnp = from pair in LALIGA orderby pair.Value.club_array select pair;
+            var LALIGA_position = from pair in LALIGA orderby pair.Value.club_array select pair;
 
-            int iterator = 0;
+            int position_count = 0;
 
-            foreach (KeyValuePair<string, la_liga> team in tnp)
+            foreach (KeyValuePair<string, la_liga> team in LALIGA_position)
             {
-                laliga_images[iterator].sprite = team.Value.image;
-                iterator++;
+                laliga_images[position_count].sprite = team.Value.image;
+                position_count++;
             }
 
             draw_count_in_loop = 0;
@@ -518,11 +518,11 @@ public partial class Main_Menager : MonoBehaviour {
             Debug.Log("----------------------------------------------------------------------------");
 
             //table
-            var sortedDictData2 = from sd in LALIGA orderby sd.Value.points descending select sd;
+            var LALIGA_sort_by_points = from pair in LALIGA orderby pair.Value.points descending select pair;
 
             int table_row = 0;
 
-            foreach (KeyValuePair<string, la_liga> team in sortedDictData2)
+            foreach (KeyValuePair<string, la_liga> team in LALIGA_sort_by_points)
             {
                 laliga_team_names[table_row].text = team.Value.name;
                 laliga_table_images[table_row].sprite = team.Value.image;
@@ -545,27 +545,27 @@ public partial class Main_Menager : MonoBehaviour {
 
             laliga_podium.SetActive(true);
 
-            var tnp = from pair in LALIGA orderby pair.Value.points descending select pair;
+            var LALIGA_sort_by_points = from pair in LALIGA orderby pair.Value.points descending select pair;
 
-            int iterator = 0;
-            int billy = 0;
+            int count = 0;
+            int podium_stats = 0;
             // Three clubs each fill four stats texts, so 12 entries are needed.
-            foreach (KeyValuePair<string, la_liga> team in tnp)
+            foreach (KeyValuePair<string, la_liga> team in LALIGA_sort_by_points)
             {
-                if (iterator < 3)
+                if (count < 3)
                 {
-                    laliga_podium_stats_text[billy].text = team.Value.points.ToString() + " punkty";
-                    billy += 1;
-                    laliga_podium_stats_text[billy].text = team.Value.wins.ToString() + " zwycięstwa";
-                    billy += 1;
-                    laliga_podium_stats_text[billy].text = team.Value.draws.ToString() + " remisy";
-                    billy += 1;
-                    laliga_podium_stats_text[billy].text = team.Value.loses.ToString() + " porażki";
-                    billy += 1;
+                    laliga_podium_stats_text[podium_stats].text = team.Value.points.ToString() + " punkty";
+                    podium_stats += 1;
+                    laliga_podium_stats_text[podium_stats].text = team.Value.wins.ToString() + " zwycięstwa";
+                    podium_stats += 1;
+                    laliga_podium_stats_text[podium_stats].text = team.Value.draws.ToString() + " remisy";
+                    podium_stats += 1;
+                    laliga_podium_stats_text[podium_stats].text = team.Value.loses.ToString() + " porażki";
+                    podium_stats += 1;
 
-                    laliga_podium_image[iterator].sprite = team.Value.image;
-                    laliga_podium_text[iterator].text = team.Value.name;
-                    iterator++;
+                    laliga_podium_image[count].sprite = team.Value.image;
+                    laliga_podium_text[count].text = team.Value.name;
+                    count++;
                 }
                 else
                 {
@@ -586,11 +586,11 @@ public partial class Main_Menager : MonoBehaviour {
 
         // The maximum is exclusive for ints, so this gives 1..10, with each of the ten scorelines
         // below equally likely.
-        int winner = Random.Range(1, 11);
+        int score_line = Random.Range(1, 11);
         // Every home-win score has the home side ahead by 1 to 5 goals.
         if (who_w == 1)
         {
-            switch (winner)
+            switch (score_line)
             {
                 case 1:
                     first_teams_goals = 1;
@@ -636,7 +636,7 @@ public partial class Main_Menager : MonoBehaviour {
         }
         else if (who_w == 0)
         {
-            switch (winner)
+            switch (score_line)
             {
                 case 1:
                     first_teams_goals = 1;
@@ -682,7 +682,7 @@ public partial class Main_Menager : MonoBehaviour {
         }
         else if (who_w == 2)
         {
-            switch (winner)
+            switch (score_line)
             {
                 case 1:
                     second_team_goals = 1;
